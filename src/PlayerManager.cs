@@ -46,5 +46,9 @@ public class PlayerManager : NetworkBehaviour
     [Command]
     public void CmdRemovePlayer()
     {
+        if (playersList.Count == 0) return;
+        var playerObj = playersList[playersList.Count - 1];
+        playersList.Remove(playerObj);
+        NetworkServer.Destroy(playerObj);
     }
 }
