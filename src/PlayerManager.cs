@@ -48,7 +48,7 @@ public class PlayerManager : NetworkBehaviour
     {
         if (playersList.Count == 0) return;
         var playerObj = playersList[playersList.Count - 1];
-        playersList.Remove(playerObj);
+        playersList.RemoveAt(playersList.Count - 1);
         NetworkServer.Destroy(playerObj);
     }
 }
